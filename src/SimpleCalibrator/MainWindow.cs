@@ -30,6 +30,7 @@ namespace SimpleCalibrator
             {
                 System.Windows.MessageBox.Show("EyeTribe Server has not been started");
                 Close();
+                return;
             }
 
             Calibrate();
